@@ -58,12 +58,13 @@ public class ET : MonoBehaviour
                     goBtn[9].SetActive(false);
                 }
                 break;
-            case 6: int temp;
+            case 6: EnableBtn();
+                int temp;
                 temp = int.Parse(txtBirthDay[4].text) * 10;
                 temp += int.Parse(txtBirthDay[5].text);
                 txtV.text=temp.ToString();
                 break;
-            default: break;
+            default: EnableBtn(); break;
         }
     }
     public void EnableBtn()
