@@ -59,10 +59,10 @@ public class ET : MonoBehaviour
                 }
                 break;
             case 6: EnableBtn();
-                int temp;
-                temp = int.Parse(txtBirthDay[4].text) * 10;
-                temp += int.Parse(txtBirthDay[5].text);
-                txtV.text=temp.ToString();
+                int month;
+                month = int.Parse(txtBirthDay[4].text) * 10;
+                month += int.Parse(txtBirthDay[5].text);
+                txtV.text=month.ToString();
                 break;
             default: EnableBtn(); break;
         }
